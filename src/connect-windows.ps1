@@ -1,0 +1,2 @@
+# Placeholder for the connector script of the getting-started page.
+param([switch]$LibraryOnly, [switch]$NoBrowser)
