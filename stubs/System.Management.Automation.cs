@@ -1,7 +1,7 @@
 // Stand-in for PowerShell's engine (System.Management.Automation), which Mono lacks: Invoke() hands the script to pwsh (PowerShell 7).
 using System.Diagnostics; using System.IO; using System.Text; using System.Threading;
 namespace System.Management.Automation.Runspaces {
-public enum PSThreadOptions { Default, UseCurrentThread }
+public enum PSThreadOptions { UseCurrentThread }
 public class Runspace : IDisposable { public ApartmentState ApartmentState; public PSThreadOptions ThreadOptions; public void Open(){} public void Dispose(){} }
 public static class RunspaceFactory { public static Runspace CreateRunspace(){return new Runspace();} }
 }
